@@ -1,18 +1,14 @@
 using System;
 using System.ComponentModel;
-using System.Data.Objects;
 using System.Data.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 namespace QuaroZa.Web.ServerComponents.Authentication.DAL {
-using System.Xml.Schema;
-
-
-/// <summary>
-/// Entity keyed by UserID; each setter reports its change so the ObjectContext can track and save
-/// it.
-/// </summary>
-[Serializable]
+    /// <summary>
+    /// Entity keyed by UserID; each setter reports its change so the ObjectContext can track and save
+    /// it.
+    /// </summary>
+    [Serializable]
     [DataContract(IsReference = true)]
     [EdmEntityType(NamespaceName="QuaroZaModel", Name="User")]
     public class User : EntityObject {

@@ -7,7 +7,7 @@ using QuaroZa.Web.ServerComponents.Authentication.DAL;
 [assembly: EdmSchema()]
 [assembly: EdmRelationship("QuaroZaModel", "FK_User_UserType", "UserType", RelationshipMultiplicity.ZeroOrOne, typeof(UserType), "User", RelationshipMultiplicity.Many, typeof(User))]
 namespace QuaroZa.Web.ServerComponents.Authentication.DAL {
-[Serializable]
+    [Serializable]
     [DataContract(IsReference = true)]
     [EdmEntityType(NamespaceName="QuaroZaModel", Name="UserType")]
     public class UserType : EntityObject {
