@@ -76,10 +76,10 @@ namespace QuaroZa.Web.ServerComponents.Authentication.DAL {
         [XmlIgnore()]
         public UserType UserType {
             get {
-                return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<UserType>("QuaroZaModel.FK_User_UserType", "UserType").Value;
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<UserType>("QuaroZaModel.FK_User_UserType", "UserType").Value;
             }
             set {
-                ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<UserType>("QuaroZaModel.FK_User_UserType", "UserType").Value = value;
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<UserType>("QuaroZaModel.FK_User_UserType", "UserType").Value = value;
             }
         }
         
@@ -87,12 +87,12 @@ namespace QuaroZa.Web.ServerComponents.Authentication.DAL {
         [Browsable(false)]
         public EntityReference<UserType> UserTypeReference {
             get {
-                return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<UserType>("QuaroZaModel.FK_User_UserType", "UserType");
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<UserType>("QuaroZaModel.FK_User_UserType", "UserType");
             }
             set {
                 // A null reference is ignored, so the existing link stays.
-                if ((value != null)) {
-                    ((IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<UserType>("QuaroZaModel.FK_User_UserType", "UserType", value);
+                if (value != null) {
+                    ((IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<UserType>("QuaroZaModel.FK_User_UserType", "UserType", value);
                 }
             }
         }
